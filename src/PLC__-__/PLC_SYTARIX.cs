@@ -34,15 +34,6 @@ namespace PellaRo
         LNG_CHN = 0,
     }
 
-    public enum SYTARIX_DIRECTION
-    {
-        [System.ComponentModel.Description("正方向")]
-        DIR_POS = 0,
-
-        [System.ComponentModel.Description("负方向")]
-        DIR_NEG = 1,
-    }
-
 	public enum SYTARIX_MC_ERRER
     {
         [System.ComponentModel.Description("无错误")]
@@ -155,31 +146,6 @@ namespace PellaRo
 
         [System.ComponentModel.Description("梯形")]
         SYTARIX_MOTION_CURVE_T7 = 1,
-    }
-    public enum SYTARIX_BufferMode
-    {
-        [System.ComponentModel.Description("立刻执行")]
-        SYTARIX_BUFFERMODE_IMMEDIATELY = 0,
-
-        [System.ComponentModel.Description("当前运动达到位置后继续执行")]
-        SYTARIX_BUFFERMODE_COMBINEABS = 1,
-
-        [System.ComponentModel.Description("当前运动达到相对运动位置后继续执行")]
-        SYTARIX_BUFFERMODE_COMBINEREL = 2,
-    }
-    public enum SYTARIX_TransitionMode
-    {
-        [System.ComponentModel.Description("无过度模式")]
-        SYTARIX_TRANSMODE_NONE = 0,
-
-        [System.ComponentModel.Description("换向点前开始减速")]
-        SYTARIX_TRANSMODE_SLOW_DOWN_1 = 1,
-
-        [System.ComponentModel.Description("换向点前提前设定减速点")]
-        SYTARIX_TRANSMODE_SLOW_DOWN_2 = 2,
-
-        [System.ComponentModel.Description("允许使用接线速度衔接")]
-        SYTARIX_TRANSMODE_CONNECTION = 3,
     }
 
     public enum SYTARIX_HOME_MODE

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using YK2INTERFACE;
 using System.ComponentModel;
 
 
