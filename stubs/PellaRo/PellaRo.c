@@ -14,9 +14,14 @@
 typedef enum {
     RET_OK = 0, RET_SYS = 2, RET_PARA = 16, RET_SDO_OV = 101,
     RET_READY = 201, RET_LIMIT_S = 203, RET_AXIS_INDEX = 204,
+    RET_CONTI_DATA = 300, RET_CONTI_OV = 301, RET_CAM_MPOS = 303,
+    RET_PITCH_REPEAT = 501,
 } RetCode;
 
 enum { MC_ERRER_OK = 0, MC_ERRER_LIMIT_SOFT = 4 };
+enum { SYTARIX_DIRECTION_NEGATIVE = 2 };
+enum { SYTARIX_CIA402_MODE_CSP = 8 };
+enum { COUPLING_NONE, COUPLING_GEAR, COUPLING_CAM };
 enum { SYTARIX_EBUS_REMOVE = 0x01, SYTARIX_EBUS_ENABLE = 0x02 };
 
 #define AXIS_NUM 8
@@ -25,6 +30,9 @@ enum { SYTARIX_EBUS_REMOVE = 0x01, SYTARIX_EBUS_ENABLE = 0x02 };
 #define PDO_WORDS 256
 #define SDO_NUM 16
 #define OD_NUM 64
+#define CONTI_NUM 64
+#define CAM_ROWS 256
+#define PITCH_NUM 1024
 #define LOG_SIZE 65536
 
 typedef struct {
@@ -48,19 +56,102 @@ typedef struct {
 } SYTARIX_BusInfo;
 #pragma pack(pop)
 
+#pragma pack(push, 1)
+typedef struct {
+    int32_t curve_type;
+    uint32_t res0;
+    double start_velocity, stop_velocity, max_velocity, max_acceleration, max_jerk;
+    double stop_dec_emg, stop_dec_smooth, stop_dec_jerk, inp, follow, tq_inp;
+    double inp1_fb, inp2_fb, inp3_fb, inp4_fb, inp5_fb, inp6_fb;
+} SYTARIX_AxisProfile;
+
+typedef struct {
+    uint32_t HomeSwitch, LimitSwitchPos, LimitSwitchNeg, LimitSoftPos, LimitSoftNeg, PowerOn, IsHomed;
+    uint32_t InVelocity, IsGroup, Active, Done, Warnning;
+    int32_t AxisWarnID;
+    uint32_t PlannerErrorID, ServoErrorID, Advance;
+    double pitchValue;
+    int32_t masterNode;
+    uint32_t followMaster, fbInp1, fbInp2, fbInp3, fbInp4, fbInp5, fbInp6, cmdLoop, actLoop;
+    double payload;
+    uint32_t lockBusy, contiIdel, contiCurrent;
+    int32_t phyType;
+    uint32_t phyMain, phySub;
+    double position_lag;
+} SYTARIX_AxisStatus;
+
+typedef struct {
+    double masterPosition, slavePosition, velRate, accRate;
+} SYTARIX_CamTable;
+
+typedef struct {
+    int32_t curve;
+    uint32_t axisMaster, periodic, masterAbsolute, slaveAbsolute, res;
+    double masterScaling, slaveScaling, masterOffset, slaveOffset, startDistance;
+} SYTARIX_CamInConfig;
+
+typedef struct {
+    int32_t offsetDirection;
+    uint32_t res;
+    double backlashHigh, backlashLow, distanceHigh, distanceLow;
+} SYTARIX_BacklashConfig;
+#pragma pack(pop)
+
 typedef struct {
     double positive, negative;
     uint32_t enable, res;
 } SYTARIX_SoftLimitConfig;
 
 typedef struct {
+    int32_t mode;
+    uint32_t res;
+    double velHigh, velLow, acceleration, switchMove, probelMove, offset;
+} SYTARIX_HomeConfig;
+
+typedef struct {
     double position, velocity, acceleration, deceleration, jerk;
 } SYTARIX_MoveAbsoluteConfig;
 
 typedef struct {
-    int power, active, warn;
-    double cmd_pos, act_pos, cmd_vel, act_vel;
+    double distance, velocity, acceleration, deceleration, jerk;
+} SYTARIX_MoveRelativeConfig;
+
+typedef struct {
+    int32_t direction;
+    uint32_t res;
+    double velocity, acceleration, deceleration, jerk;
+} SYTARIX_MoveVelocityConfig;
+
+typedef struct {
+    int32_t mode, source;
+    uint32_t axisMaster, res;
+    double numerator, denominator, Acceleration, Deceleration, Jerk;
+} SYTARIX_FollowAxis1Config;
+
+typedef struct {
+    uint32_t originIndex, count;
+    double originPosition, pitchInterval, catchUpVel, catchUpAcc;
+} SYTARIX_PitchError1DConfig;
+
+typedef struct {
+    int power, active, homed, warn, mode;
+    double cmd_pos, act_pos, cmd_vel;
+    SYTARIX_AxisProfile profile;
+    uint32_t equiv_dist, equiv_pulse;
     SYTARIX_SoftLimitConfig soft;
+    struct { int relative; double value; } conti[CONTI_NUM];
+    int conti_num;
+    int coupling;                  /* COUPLING_*: geared or cammed to master */
+    uint32_t master;
+    double numerator, denominator; /* gearing */
+    SYTARIX_CamInConfig cam;
+    SYTARIX_CamTable cam_table[CAM_ROWS];
+    uint32_t cam_rows;
+    double cam_master_start;
+    SYTARIX_BacklashConfig backlash;
+    SYTARIX_PitchError1DConfig pitch;
+    double pitch_data[PITCH_NUM];
+    int pitch1d, pitch2d;
 } Axis;
 
 static struct {
@@ -107,11 +198,6 @@ static void copy_text(uint8_t *buff, uint32_t size, const char *text)
     if (size > 0) snprintf((char *)buff, size, "%s", text);
 }
 
-static void set_position(uint32_t i, double position)
-{
-    ctl.axis[i].cmd_pos = ctl.axis[i].act_pos = position;
-}
-
 /* Connect */
 RetCode SYTARIX_GetVersion(int32_t *version) { *version = 0x010000; return RET_OK; }
 
@@ -121,6 +207,7 @@ RetCode SYTARIX_LoadLib(void)
     ctl.connected = 1;
     ctl.runtime = ctl.bus_running = 1;
     for (int s = 0; s < SLAVE_NUM; ++s) ctl.enabled[s] = 1;
+    for (int i = 0; i < AXIS_NUM; ++i) ctl.axis[i].mode = SYTARIX_CIA402_MODE_CSP;
     return RET_OK;
 }
 
@@ -376,7 +463,86 @@ RetCode SYTARIX_ReadDigitalInputFilter(uint32_t byteIndex, uint32_t *filter)
     return RET_OK;
 }
 
-/* Axes */
+/* Axis parameters */
+RetCode SYTARIX_SetAxisProfile(uint32_t axisIndex, SYTARIX_AxisProfile config)
+{
+    AXIS_CHECK(axisIndex);
+    ctl.axis[axisIndex].profile = config;
+    log_line("axis %u profile max velocity %.3f", axisIndex, config.max_velocity);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetAxisProfile(uint32_t axisIndex, SYTARIX_AxisProfile *config)
+{
+    AXIS_CHECK(axisIndex);
+    *config = ctl.axis[axisIndex].profile;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetCommandEquiv(uint32_t axisIndex, uint32_t dist, uint32_t pulse)
+{
+    AXIS_CHECK(axisIndex);
+    if (dist == 0 || pulse == 0) return RET_PARA;
+    ctl.axis[axisIndex].equiv_dist = dist;
+    ctl.axis[axisIndex].equiv_pulse = pulse;
+    log_line("axis %u command equiv %u/%u", axisIndex, dist, pulse);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetCommandEquiv(uint32_t axisIndex, uint32_t *dist, uint32_t *pulse)
+{
+    AXIS_CHECK(axisIndex);
+    *dist = ctl.axis[axisIndex].equiv_dist;
+    *pulse = ctl.axis[axisIndex].equiv_pulse;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetSoftLimitEx(uint32_t axisIndex, SYTARIX_SoftLimitConfig config)
+{
+    AXIS_CHECK(axisIndex);
+    ctl.axis[axisIndex].soft = config;
+    log_line("axis %u soft limit %.3f %.3f enable %u", axisIndex, config.positive, config.negative, config.enable);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetSoftLimitEx(uint32_t axisIndex, SYTARIX_SoftLimitConfig *config)
+{
+    AXIS_CHECK(axisIndex);
+    *config = ctl.axis[axisIndex].soft;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetSoftLimit(uint32_t axisIndex, double limit_p, double limit_n)
+{
+    SYTARIX_SoftLimitConfig config = { limit_p, limit_n, 1, 0 };
+    return SYTARIX_SetSoftLimitEx(axisIndex, config);
+}
+
+RetCode SYTARIX_GetSoftLimit(uint32_t axisIndex, double *limit_p, double *limit_n)
+{
+    AXIS_CHECK(axisIndex);
+    *limit_p = ctl.axis[axisIndex].soft.positive;
+    *limit_n = ctl.axis[axisIndex].soft.negative;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetAxisMode(uint32_t axisIndex, int32_t mode)
+{
+    AXIS_CHECK(axisIndex);
+    if (mode != 1 && mode != 3 && mode != 4 && mode != 6 && mode != SYTARIX_CIA402_MODE_CSP) return RET_PARA;
+    ctl.axis[axisIndex].mode = mode;
+    log_line("axis %u mode %d", axisIndex, mode);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetAxisMode(uint32_t axisIndex, int32_t *mode)
+{
+    AXIS_CHECK(axisIndex);
+    *mode = ctl.axis[axisIndex].mode;
+    return RET_OK;
+}
+
+/* Axis power, status, stop */
 RetCode SYTARIX_PowerOn(uint32_t axisIndex)
 {
     AXIS_CHECK(axisIndex);
@@ -385,14 +551,70 @@ RetCode SYTARIX_PowerOn(uint32_t axisIndex)
     return RET_OK;
 }
 
-RetCode SYTARIX_SetSoftLimit(uint32_t axisIndex, double limit_p, double limit_n)
+/* Ends a velocity move, gearing and cam of an axis. */
+static void halt(Axis *a)
+{
+    a->active = 0;
+    a->cmd_vel = 0;
+    a->coupling = COUPLING_NONE;
+}
+
+RetCode SYTARIX_PowerOff(uint32_t axisIndex)
 {
     AXIS_CHECK(axisIndex);
-    Axis *a = &ctl.axis[axisIndex];
-    a->soft.positive = limit_p;
-    a->soft.negative = limit_n;
-    a->soft.enable = 1;
-    log_line("axis %u soft limit %.3f %.3f", axisIndex, limit_p, limit_n);
+    ctl.axis[axisIndex].power = 0;
+    halt(&ctl.axis[axisIndex]);
+    log_line("axis %u power off", axisIndex);
+    return RET_OK;
+}
+
+RetCode SYTARIX_StopAxis(uint32_t axisIndex, uint32_t emg)
+{
+    AXIS_CHECK(axisIndex);
+    halt(&ctl.axis[axisIndex]);
+    log_line("axis %u stop%s", axisIndex, emg ? " emergency" : "");
+    return RET_OK;
+}
+
+RetCode SYTARIX_ClearAxisWarn(uint32_t axisIndex)
+{
+    AXIS_CHECK(axisIndex);
+    ctl.axis[axisIndex].warn = MC_ERRER_OK;
+    log_line("axis %u clear warning", axisIndex);
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetPosition(uint32_t axisIndex, double position)
+{
+    AXIS_CHECK(axisIndex);
+    ctl.axis[axisIndex].cmd_pos = ctl.axis[axisIndex].act_pos = position;
+    log_line("axis %u set position %.3f", axisIndex, position);
+    return RET_OK;
+}
+
+/* The 1D pitch table interpolated at position, held at its ends. */
+static double pitch_value(const Axis *a, double position)
+{
+    const SYTARIX_PitchError1DConfig *p = &a->pitch;
+    double x = (position - p->originPosition) / p->pitchInterval + p->originIndex;
+    if (x <= 0) return a->pitch_data[0];
+    if (x >= p->count - 1) return a->pitch_data[p->count - 1];
+    uint32_t i = (uint32_t)x;
+    return a->pitch_data[i] + (x - i) * (a->pitch_data[i + 1] - a->pitch_data[i]);
+}
+
+RetCode SYTARIX_ReadAxisInfo(uint32_t axisIndex, SYTARIX_AxisStatus *info)
+{
+    AXIS_CHECK(axisIndex);
+    const Axis *a = &ctl.axis[axisIndex];
+    memset(info, 0, sizeof *info);
+    info->PowerOn = a->power;
+    info->IsHomed = a->homed;
+    info->Active = a->active;
+    info->Done = !a->active;
+    info->Warnning = a->warn != MC_ERRER_OK;
+    info->AxisWarnID = a->warn;
+    info->pitchValue = a->pitch1d ? pitch_value(a, a->cmd_pos) : 0;
     return RET_OK;
 }
 
@@ -403,8 +625,76 @@ RetCode SYTARIX_ReadCommandPosition(uint32_t axisIndex, double *position)
     return RET_OK;
 }
 
-/* The refusals of a move to target: not powered, past an enabled soft limit (the axis warns). */
-static RetCode move_check(uint32_t axisIndex, double target)
+RetCode SYTARIX_ReadActualPosition(uint32_t axisIndex, double *position)
+{
+    AXIS_CHECK(axisIndex);
+    *position = ctl.axis[axisIndex].act_pos;
+    return RET_OK;
+}
+
+RetCode SYTARIX_ReadCommandVelocity(uint32_t axisIndex, double *velocity)
+{
+    AXIS_CHECK(axisIndex);
+    *velocity = ctl.axis[axisIndex].cmd_vel;
+    return RET_OK;
+}
+
+RetCode SYTARIX_ReadActualVelocity(uint32_t axisIndex, double *velocity)
+{
+    return SYTARIX_ReadCommandVelocity(axisIndex, velocity);
+}
+
+/* Homing */
+RetCode SYTARIX_StartHome(uint32_t axisIndex, SYTARIX_HomeConfig config)
+{
+    AXIS_CHECK(axisIndex);
+    Axis *a = &ctl.axis[axisIndex];
+    if (!a->power) return RET_READY;
+    a->cmd_pos = a->act_pos = config.offset;
+    a->homed = 1;
+    log_line("axis %u home mode %d", axisIndex, config.mode);
+    return RET_OK;
+}
+
+RetCode SYTARIX_ClearAxisHome(uint32_t axisIndex)
+{
+    AXIS_CHECK(axisIndex);
+    ctl.axis[axisIndex].homed = 0;
+    log_line("axis %u clear home", axisIndex);
+    return RET_OK;
+}
+
+/* Single-axis moves */
+
+/* The slave position of a cam at master travel, linear between the table's rows, held at its ends. */
+static double cam_position(const Axis *s, double travel)
+{
+    const SYTARIX_CamTable *t = s->cam_table;
+    double x = travel / s->cam.masterScaling;
+    uint32_t i = 1;
+    if (x <= t[0].masterPosition) return s->cam.slaveScaling * t[0].slavePosition;
+    while (i < s->cam_rows && t[i].masterPosition < x) ++i;
+    if (i == s->cam_rows) return s->cam.slaveScaling * t[i - 1].slavePosition;
+    double rate = (x - t[i - 1].masterPosition) / (t[i].masterPosition - t[i - 1].masterPosition);
+    return s->cam.slaveScaling * (t[i - 1].slavePosition + rate * (t[i].slavePosition - t[i - 1].slavePosition));
+}
+
+/* Moves an axis to position at once, and with it the axes geared or cammed to it. */
+static void move_axis(uint32_t axisIndex, double position, int depth)
+{
+    double delta = position - ctl.axis[axisIndex].cmd_pos;
+    ctl.axis[axisIndex].cmd_pos = ctl.axis[axisIndex].act_pos = position;
+    for (uint32_t i = 0; i < AXIS_NUM && depth < AXIS_NUM; ++i) {
+        Axis *s = &ctl.axis[i];
+        if (s->master != axisIndex || s->coupling == COUPLING_NONE) continue;
+        double travel = position - s->cam_master_start;
+        move_axis(i, s->coupling == COUPLING_GEAR ? s->cmd_pos + delta * s->numerator / s->denominator
+                                                   : cam_position(s, travel), depth + 1);
+    }
+}
+
+/* A move of an axis to target: refused when not powered or past an enabled soft limit (the axis warns). */
+static RetCode move(uint32_t axisIndex, double target, const char *kind, double value)
 {
     AXIS_CHECK(axisIndex);
     Axis *a = &ctl.axis[axisIndex];
@@ -413,14 +703,205 @@ static RetCode move_check(uint32_t axisIndex, double target)
         a->warn = MC_ERRER_LIMIT_SOFT;
         return RET_LIMIT_S;
     }
+    a->active = 0;
+    a->cmd_vel = 0;
+    move_axis(axisIndex, target, 0);
+    log_line("axis %u move %s %.3f", axisIndex, kind, value);
     return RET_OK;
 }
 
 RetCode SYTARIX_MoveAbsolute(uint32_t axisIndex, SYTARIX_MoveAbsoluteConfig config)
 {
-    RetCode ret = move_check(axisIndex, config.position);
-    if (ret != RET_OK) return ret;
-    set_position(axisIndex, config.position);
-    log_line("axis %u move absolute %.3f", axisIndex, config.position);
+    return move(axisIndex, config.position, "absolute", config.position);
+}
+
+RetCode SYTARIX_MoveRelative(uint32_t axisIndex, SYTARIX_MoveRelativeConfig config)
+{
+    AXIS_CHECK(axisIndex);
+    return move(axisIndex, ctl.axis[axisIndex].cmd_pos + config.distance, "relative", config.distance);
+}
+
+RetCode SYTARIX_MoveVelocity(uint32_t axisIndex, SYTARIX_MoveVelocityConfig config)
+{
+    AXIS_CHECK(axisIndex);
+    Axis *a = &ctl.axis[axisIndex];
+    if (!a->power) return RET_READY;
+    a->active = 1;
+    a->cmd_vel = config.direction == SYTARIX_DIRECTION_NEGATIVE ? -config.velocity : config.velocity;
+    log_line("axis %u move velocity %.3f", axisIndex, a->cmd_vel);
+    return RET_OK;
+}
+
+/* Buffered single-axis moves */
+static RetCode queue(uint32_t axisIndex, int relative, double value)
+{
+    AXIS_CHECK(axisIndex);
+    Axis *a = &ctl.axis[axisIndex];
+    if (a->conti_num == CONTI_NUM) return RET_CONTI_OV;
+    a->conti[a->conti_num].relative = relative;
+    a->conti[a->conti_num++].value = value;
+    log_line("axis %u queue %s %.3f", axisIndex, relative ? "relative" : "absolute", value);
+    return RET_OK;
+}
+
+RetCode SYTARIX_MoveContinuesAbsolute(uint32_t axisIndex, SYTARIX_MoveAbsoluteConfig config, int32_t buffMode)
+{
+    return queue(axisIndex, 0, config.position);
+}
+
+RetCode SYTARIX_MoveContinuesRelative(uint32_t axisIndex, SYTARIX_MoveRelativeConfig config, int32_t buffMode)
+{
+    return queue(axisIndex, 1, config.distance);
+}
+
+RetCode SYTARIX_MoveContinuesStart(uint32_t axisIndex)
+{
+    AXIS_CHECK(axisIndex);
+    Axis *a = &ctl.axis[axisIndex];
+    if (a->conti_num == 0) return RET_CONTI_DATA;
+    RetCode ret = RET_OK;
+    for (int i = 0; i < a->conti_num && ret == RET_OK; ++i) {
+        double value = a->conti[i].value;
+        ret = a->conti[i].relative ? move(axisIndex, a->cmd_pos + value, "relative", value)
+                                   : move(axisIndex, value, "absolute", value);
+    }
+    a->conti_num = 0;
+    return ret;
+}
+
+/* Gearing and cam */
+RetCode SYTARIX_FollowAxis1(uint32_t axisIndex, SYTARIX_FollowAxis1Config config)
+{
+    AXIS_CHECK(axisIndex);
+    if (config.axisMaster >= AXIS_NUM) return RET_AXIS_INDEX;
+    Axis *a = &ctl.axis[axisIndex];
+    if (config.axisMaster == axisIndex || config.denominator == 0) return RET_PARA;
+    if (!a->power) return RET_READY;
+    a->coupling = COUPLING_GEAR;
+    a->master = config.axisMaster;
+    a->numerator = config.numerator;
+    a->denominator = config.denominator;
+    log_line("axis %u follow axis %u %.3f/%.3f", axisIndex, config.axisMaster, config.numerator, config.denominator);
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetCamInConfig(uint32_t axisIndex, SYTARIX_CamInConfig config)
+{
+    AXIS_CHECK(axisIndex);
+    if (config.axisMaster >= AXIS_NUM) return RET_AXIS_INDEX;
+    if (config.axisMaster == axisIndex || config.masterScaling == 0) return RET_PARA;
+    ctl.axis[axisIndex].cam = config;
+    log_line("axis %u cam master axis %u", axisIndex, config.axisMaster);
+    return RET_OK;
+}
+
+RetCode SYTARIX_WriteCamTable(uint32_t axisIndex, uint32_t rowSize, const SYTARIX_CamTable *data)
+{
+    AXIS_CHECK(axisIndex);
+    if (rowSize == 0 || rowSize > CAM_ROWS) return RET_PARA;
+    for (uint32_t i = 1; i < rowSize; ++i)
+        if (data[i].masterPosition <= data[i - 1].masterPosition) return RET_CAM_MPOS;
+    memcpy(ctl.axis[axisIndex].cam_table, data, rowSize * sizeof *data);
+    ctl.axis[axisIndex].cam_rows = rowSize;
+    log_line("axis %u cam table %u rows", axisIndex, rowSize);
+    return RET_OK;
+}
+
+RetCode SYTARIX_ReadCamTable(uint32_t axisIndex, uint32_t rowIndex, SYTARIX_CamTable *data)
+{
+    AXIS_CHECK(axisIndex);
+    if (rowIndex >= ctl.axis[axisIndex].cam_rows) return RET_PARA;
+    *data = ctl.axis[axisIndex].cam_table[rowIndex];
+    return RET_OK;
+}
+
+RetCode SYTARIX_StartCamIn(uint32_t axisIndex)
+{
+    AXIS_CHECK(axisIndex);
+    Axis *a = &ctl.axis[axisIndex];
+    if (a->cam_rows == 0 || a->cam.masterScaling == 0) return RET_PARA;
+    if (!a->power) return RET_READY;
+    a->coupling = COUPLING_CAM;
+    a->master = a->cam.axisMaster;
+    a->cam_master_start = ctl.axis[a->master].cmd_pos;
+    move_axis(axisIndex, cam_position(a, 0), 0);
+    log_line("axis %u cam in", axisIndex);
+    return RET_OK;
+}
+
+/* Compensation */
+RetCode SYTARIX_SetBacklashConfig(uint32_t axisIndex, SYTARIX_BacklashConfig config)
+{
+    AXIS_CHECK(axisIndex);
+    ctl.axis[axisIndex].backlash = config;
+    log_line("axis %u backlash %.3f %.3f", axisIndex, config.backlashHigh, config.backlashLow);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetBacklashConfig(uint32_t axisIndex, SYTARIX_BacklashConfig *config)
+{
+    AXIS_CHECK(axisIndex);
+    *config = ctl.axis[axisIndex].backlash;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetPitchError1DConfig(uint32_t axisIndex, SYTARIX_PitchError1DConfig config)
+{
+    AXIS_CHECK(axisIndex);
+    if (config.count == 0 || config.count > PITCH_NUM || config.pitchInterval <= 0) return RET_PARA;
+    ctl.axis[axisIndex].pitch = config;
+    log_line("axis %u pitch 1d %u points", axisIndex, config.count);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetPitchError1DConfig(uint32_t axisIndex, SYTARIX_PitchError1DConfig *config)
+{
+    AXIS_CHECK(axisIndex);
+    *config = ctl.axis[axisIndex].pitch;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetPitchError1DData(uint32_t axisIndex, uint32_t num, const double *data)
+{
+    AXIS_CHECK(axisIndex);
+    if (num > PITCH_NUM) return RET_PARA;
+    memcpy(ctl.axis[axisIndex].pitch_data, data, num * sizeof *data);
+    log_line("axis %u pitch 1d data %u", axisIndex, num);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetPitchError1DData(uint32_t axisIndex, uint32_t buffSize, double *data)
+{
+    AXIS_CHECK(axisIndex);
+    uint32_t count = ctl.axis[axisIndex].pitch.count;
+    memcpy(data, ctl.axis[axisIndex].pitch_data, (buffSize < count ? buffSize : count) * sizeof *data);
+    return RET_OK;
+}
+
+RetCode SYTARIX_EnablePitchError1D(uint32_t axisIndex)
+{
+    AXIS_CHECK(axisIndex);
+    Axis *a = &ctl.axis[axisIndex];
+    if (a->pitch.count == 0) return RET_PARA;
+    if (a->pitch2d) return RET_PITCH_REPEAT;
+    a->pitch1d = 1;
+    log_line("axis %u pitch 1d on", axisIndex);
+    return RET_OK;
+}
+
+RetCode SYTARIX_DisablePitchError1D(uint32_t axisIndex)
+{
+    AXIS_CHECK(axisIndex);
+    ctl.axis[axisIndex].pitch1d = 0;
+    log_line("axis %u pitch 1d off", axisIndex);
+    return RET_OK;
+}
+
+RetCode SYTARIX_EnablePitchError2D(uint32_t axisIndex)
+{
+    AXIS_CHECK(axisIndex);
+    if (ctl.axis[axisIndex].pitch1d) return RET_PITCH_REPEAT;
+    ctl.axis[axisIndex].pitch2d = 1;
+    log_line("axis %u pitch 2d on", axisIndex);
     return RET_OK;
 }
