@@ -6,6 +6,7 @@
  * Each member is written from its C# declaration in src/SYTARIX_ProCon.cs; the structs mirror
  * the C# ones field for field.
  */
+#include <math.h>
 #include <stdarg.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -15,13 +16,17 @@ typedef enum {
     RET_OK = 0, RET_SYS = 2, RET_PARA = 16, RET_SDO_OV = 101,
     RET_READY = 201, RET_LIMIT_S = 203, RET_AXIS_INDEX = 204,
     RET_CONTI_DATA = 300, RET_CONTI_OV = 301, RET_CAM_MPOS = 303,
-    RET_PITCH_REPEAT = 501,
+    RET_CRD_DEINIT = 401, RET_CRD_REPEAT = 402, RET_CRD_FULL = 404,
+    RET_PITCH_REPEAT = 501, RET_QUENE_OV = 600,
 } RetCode;
 
 enum { MC_ERRER_OK = 0, MC_ERRER_LIMIT_SOFT = 4 };
 enum { SYTARIX_DIRECTION_NEGATIVE = 2 };
 enum { SYTARIX_CIA402_MODE_CSP = 8 };
 enum { COUPLING_NONE, COUPLING_GEAR, COUPLING_CAM };
+enum { SYTARIX_OSCITEM_AXIS = 0 };
+enum { SYTARIX_SAMPLE_CMD_VEL = 0, SYTARIX_SAMPLE_ACT_VEL = 1, SYTARIX_SAMPLE_CMD_POS = 2, SYTARIX_SAMPLE_ACT_POS = 3 };
+enum { GROUP_LINE, GROUP_LINE_RELATIVE, GROUP_OUTPUT, GROUP_DELAY };
 enum { SYTARIX_EBUS_REMOVE = 0x01, SYTARIX_EBUS_ENABLE = 0x02 };
 
 #define AXIS_NUM 8
@@ -33,6 +38,15 @@ enum { SYTARIX_EBUS_REMOVE = 0x01, SYTARIX_EBUS_ENABLE = 0x02 };
 #define CONTI_NUM 64
 #define CAM_ROWS 256
 #define PITCH_NUM 1024
+#define GROUP_NUM 4
+#define GROUP_BUF 256
+#define ELEM_D_NUM 10000
+#define PCI_CHANNELS 4
+#define CMP_NUM 64
+#define OSC_ITEMS 8
+#define OSC_DEPTH 10000
+#define APP_NUM 8
+#define APP_NAME 256
 #define LOG_SIZE 65536
 
 typedef struct {
@@ -134,6 +148,119 @@ typedef struct {
 } SYTARIX_PitchError1DConfig;
 
 typedef struct {
+    double x, y, z;
+} SYTARIX_POINT3;
+
+typedef struct {
+    double start_velocity, stop_velocity, max_velocity, stop_dec_emg, stop_dec_smooth, stop_dec_jerk;
+    double overVel, overAcc, overJerk;
+    double max_axis_velocity[32], max_axis_acceleration[32], max_axis_jerk[32];
+} SYTARIX_GroupProfile;
+
+typedef struct {
+    int32_t System;
+    uint32_t axisNum, axisIndex0, axisIndex1, axisIndex2, bufferDepth, res1, res2, res3, res4;
+} SYTARIX_GroupConfig;
+
+typedef struct {
+    uint32_t Inited, Active, Done, Warnning;
+    int32_t WarnID;
+    uint32_t WarnM, BufferIdel, ioIdel;
+    double Distance2D, Distance3D, Velocity2D, Velocity3D, VelocityFeed;
+    int32_t nodeIndex;
+    uint32_t movLine, outputLine, movMark, outputMark, cmdLoop, actLoop, plannType;
+} SYTARIX_GroupStatus;
+
+typedef struct {
+    SYTARIX_POINT3 position;
+    double velocity, acceleration, deceleration, jerk;
+    int32_t bufferMode, transMode;
+    SYTARIX_POINT3 transPara;
+    uint32_t mark, res;
+} SYTARIX_MoveLinearAbsoluteConfig;
+
+typedef struct {
+    SYTARIX_POINT3 distance;
+    double velocity, acceleration, deceleration, jerk;
+    int32_t bufferMode, transMode;
+    SYTARIX_POINT3 transPara;
+    uint32_t mark, res;
+} SYTARIX_MoveLinearRelativeConfig;
+
+typedef struct {
+    SYTARIX_POINT3 endPoint;
+    int32_t pathChoice, auxMode;
+    SYTARIX_POINT3 auxPoint;
+    double velocity, acceleration, deceleration, jerk;
+    int32_t bufferMode, transMode;
+    SYTARIX_POINT3 transPara;
+    uint32_t mark, res;
+} SYTARIX_MoveCircularAbsoluteConfig;
+
+typedef struct {
+    int32_t cmp_mode, out_mode;
+    uint32_t byte_index, bit_offset, value, span, mark;
+    int32_t cmp_src;
+    double time_dist_rate;
+    uint32_t ena_out2, byte_index2, bit_offset2, number;
+    double time_dist_on, time_dist_off;
+    uint32_t alter_unit, res0;
+} SYTARIX_CrdDoConfig;
+
+typedef struct {
+    uint32_t delay_us, mark;
+} SYTARIX_CrdDelayConfig;
+
+typedef struct {
+    double rotate_x, rotate_y, offset_x, offset_y, scale_x, scale_y, angle;
+} SYTARIX_CrdTransMarkConfig;
+
+#pragma pack(push, 1)
+typedef struct {
+    uint32_t type, hardware_ver, firmware_ver, dinput_num, doutput_num, axis_num, encode_num, compare_num, capture_num, res;
+} SYTARIX_CardConfigPCI;
+
+typedef struct {
+    int32_t mode;
+    uint32_t enable_2d, keep_time, number;
+    int32_t spacing1, spacing2;
+    uint32_t ena_bit0, ena_bit1, ena_bit2, ena_bit3;
+} SYTARIX_CompareConfig;
+
+typedef struct {
+    int32_t value1, value2;
+    uint32_t threshold, res, out_bit0, out_bit1, out_bit2, out_bit3;
+} SYTARIX_CompareItemData;
+
+typedef struct {
+    uint32_t que_head, que_tail, hd_idel, hd_active, hd_finish, res;
+} SYTARIX_CompareStatus;
+#pragma pack(pop)
+
+typedef struct {
+    uint32_t enable;
+    int32_t type, axis_info;
+    uint32_t axis_index;
+    int32_t crd_info;
+    uint32_t crd_index, slave_index, main_index, sub_index, u_index, g_index, g_dword;
+    uint32_t elem_type, elem_index, di_index_byte, di_index_bit, do_index_byte, do_index_bit;
+    int32_t sys_info;
+    uint32_t nIndex;
+} SYTARIX_OscItem;
+
+typedef struct {
+    uint32_t depth, interval, unit, trig_ch;
+    double trig_val;
+    int32_t trig_mode;
+    uint32_t trig_pos, trig_once, res0;
+    SYTARIX_OscItem item[OSC_ITEMS];
+} SYTARIX_OscConfig;
+
+typedef struct {
+    uint32_t trig_flag, trig_index, remain, finish, buff_size, res;
+} SYTARIX_OscStatus;
+
+typedef struct {
     int power, active, homed, warn, mode;
     double cmd_pos, act_pos, cmd_vel;
     SYTARIX_AxisProfile profile;
@@ -154,6 +281,15 @@ typedef struct {
     int pitch1d, pitch2d;
 } Axis;
 
+typedef struct {
+    int inited, mark_on;
+    uint32_t axis_num, axes[3], depth, lines;
+    SYTARIX_GroupProfile profile;
+    SYTARIX_CrdTransMarkConfig mark;
+    struct { int kind; double value[3]; uint32_t byte_index, bit_offset, out; } queue[GROUP_BUF];
+    uint32_t queue_num;
+} Group;
+
 static struct {
     int connected;
     uint32_t app_timeout, log_level, runtime, bus_running;
@@ -165,6 +301,20 @@ static struct {
     uint8_t dout[IO_SIZE], din[IO_SIZE];
     uint32_t dfilter[IO_SIZE];
     Axis axis[AXIS_NUM];
+    Group group[GROUP_NUM];
+    uint16_t elem_d[ELEM_D_NUM];
+    struct {
+        int32_t encoder;
+        int started;
+        SYTARIX_CompareConfig config;
+        int32_t value1[CMP_NUM];
+        uint32_t head, tail, finish;
+    } pci[PCI_CHANNELS];
+    SYTARIX_OscConfig osc;
+    int osc_started;
+    uint32_t osc_rows, osc_items;
+    double osc_data[OSC_DEPTH * OSC_ITEMS];
+    char apps[APP_NUM][APP_NAME];
     char log[LOG_SIZE];
     size_t log_len;
 } ctl;
@@ -191,6 +341,21 @@ static void log_line(const char *fmt, ...)
 static const char *warn_text(int id)
 {
     return id == MC_ERRER_LIMIT_SOFT ? "软限位" : "";
+}
+
+/* While the oscilloscope runs, each accepted motion command adds one row of its enabled items. */
+static void osc_sample(void)
+{
+    if (!ctl.osc_started || ctl.osc_rows == ctl.osc.depth) return;
+    double *row = ctl.osc_data + ctl.osc_rows++ * ctl.osc_items;
+    for (int i = 0; i < OSC_ITEMS; ++i) {
+        const SYTARIX_OscItem *item = &ctl.osc.item[i];
+        if (!item->enable) continue;
+        const Axis *a = &ctl.axis[item->axis_index];
+        *row++ = item->axis_info == SYTARIX_SAMPLE_CMD_POS ? a->cmd_pos
+               : item->axis_info == SYTARIX_SAMPLE_ACT_POS ? a->act_pos
+               : a->cmd_vel;
+    }
 }
 
 static void copy_text(uint8_t *buff, uint32_t size, const char *text)
@@ -572,6 +737,7 @@ RetCode SYTARIX_StopAxis(uint32_t axisIndex, uint32_t emg)
 {
     AXIS_CHECK(axisIndex);
     halt(&ctl.axis[axisIndex]);
+    osc_sample();
     log_line("axis %u stop%s", axisIndex, emg ? " emergency" : "");
     return RET_OK;
 }
@@ -652,6 +818,7 @@ RetCode SYTARIX_StartHome(uint32_t axisIndex, SYTARIX_HomeConfig config)
     if (!a->power) return RET_READY;
     a->cmd_pos = a->act_pos = config.offset;
     a->homed = 1;
+    osc_sample();
     log_line("axis %u home mode %d", axisIndex, config.mode);
     return RET_OK;
 }
@@ -706,6 +873,7 @@ static RetCode move(uint32_t axisIndex, double target, const char *kind, double 
     a->active = 0;
     a->cmd_vel = 0;
     move_axis(axisIndex, target, 0);
+    osc_sample();
     log_line("axis %u move %s %.3f", axisIndex, kind, value);
     return RET_OK;
 }
@@ -728,6 +896,7 @@ RetCode SYTARIX_MoveVelocity(uint32_t axisIndex, SYTARIX_MoveVelocityConfig conf
     if (!a->power) return RET_READY;
     a->active = 1;
     a->cmd_vel = config.direction == SYTARIX_DIRECTION_NEGATIVE ? -config.velocity : config.velocity;
+    osc_sample();
     log_line("axis %u move velocity %.3f", axisIndex, a->cmd_vel);
     return RET_OK;
 }
@@ -903,5 +1072,395 @@ RetCode SYTARIX_EnablePitchError2D(uint32_t axisIndex)
     if (ctl.axis[axisIndex].pitch1d) return RET_PITCH_REPEAT;
     ctl.axis[axisIndex].pitch2d = 1;
     log_line("axis %u pitch 2d on", axisIndex);
+    return RET_OK;
+}
+
+/* Coordinated motion */
+#define GROUP_CHECK(i) PARA_CHECK((i) < GROUP_NUM)
+#define GROUP_INITED(i) do { GROUP_CHECK(i); if (!ctl.group[i].inited) return RET_CRD_DEINIT; } while (0)
+
+RetCode SYTARIX_SetGroupProfile(uint32_t groupIndex, SYTARIX_GroupProfile config)
+{
+    GROUP_CHECK(groupIndex);
+    ctl.group[groupIndex].profile = config;
+    log_line("group %u profile max velocity %.3f", groupIndex, config.max_velocity);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetGroupProfile(uint32_t groupIndex, SYTARIX_GroupProfile *config)
+{
+    GROUP_CHECK(groupIndex);
+    *config = ctl.group[groupIndex].profile;
+    return RET_OK;
+}
+
+RetCode SYTARIX_InitGroup(uint32_t groupIndex, SYTARIX_GroupConfig config)
+{
+    GROUP_CHECK(groupIndex);
+    uint32_t axes[3] = { config.axisIndex0, config.axisIndex1, config.axisIndex2 };
+    if (config.axisNum != 2 && config.axisNum != 3) return RET_PARA;
+    for (uint32_t i = 0; i < config.axisNum; ++i) {
+        if (axes[i] >= AXIS_NUM) return RET_AXIS_INDEX;
+        for (uint32_t j = 0; j < i; ++j)
+            if (axes[j] == axes[i]) return RET_CRD_REPEAT;
+    }
+    Group *g = &ctl.group[groupIndex];
+    g->inited = 1;
+    g->mark_on = 0;
+    g->axis_num = config.axisNum;
+    memcpy(g->axes, axes, sizeof axes);
+    g->depth = config.bufferDepth > 0 && config.bufferDepth < GROUP_BUF ? config.bufferDepth : GROUP_BUF;
+    g->lines = g->queue_num = 0;
+    log_line("group %u init %u axes", groupIndex, config.axisNum);
+    return RET_OK;
+}
+
+RetCode SYTARIX_DeInitGroup(uint32_t groupIndex)
+{
+    GROUP_CHECK(groupIndex);
+    ctl.group[groupIndex].inited = 0;
+    log_line("group %u deinit", groupIndex);
+    return RET_OK;
+}
+
+/* Queues one item of an initialised group. */
+static RetCode group_queue(uint32_t groupIndex, int kind, const SYTARIX_POINT3 *point, uint32_t byte_index, uint32_t bit_offset, uint32_t out)
+{
+    GROUP_INITED(groupIndex);
+    Group *g = &ctl.group[groupIndex];
+    if (g->queue_num == g->depth) return RET_CRD_FULL;
+    double value[3] = { point ? point->x : 0, point ? point->y : 0, point ? point->z : 0 };
+    memcpy(g->queue[g->queue_num].value, value, sizeof value);
+    g->queue[g->queue_num].kind = kind;
+    g->queue[g->queue_num].byte_index = byte_index;
+    g->queue[g->queue_num].bit_offset = bit_offset;
+    g->queue[g->queue_num++].out = out;
+    log_line("group %u queue %s %.3f %.3f %.3f", groupIndex, kind == GROUP_OUTPUT ? "output" : kind == GROUP_DELAY ? "delay" : "move",
+             value[0], value[1], value[2]);
+    return RET_OK;
+}
+
+/* The drawing point mapped to the machine: d = (p - rotate) x scale, result = rotate + offset + R(angle) d. */
+static void trans_mark_a(const SYTARIX_CrdTransMarkConfig *config, const double *point, double *result)
+{
+    double dx = (point[0] - config->rotate_x) * config->scale_x, dy = (point[1] - config->rotate_y) * config->scale_y;
+    result[0] = config->rotate_x + config->offset_x + cos(config->angle) * dx - sin(config->angle) * dy;
+    result[1] = config->rotate_y + config->offset_y + sin(config->angle) * dx + cos(config->angle) * dy;
+}
+
+RetCode SYTARIX_MoveLinearAbsolute(uint32_t groupIndex, SYTARIX_MoveLinearAbsoluteConfig config)
+{
+    GROUP_INITED(groupIndex);
+    SYTARIX_POINT3 target = config.position;
+    if (ctl.group[groupIndex].mark_on) trans_mark_a(&ctl.group[groupIndex].mark, &config.position.x, &target.x);
+    return group_queue(groupIndex, GROUP_LINE, &target, 0, 0, 0);
+}
+
+RetCode SYTARIX_MoveLinearRelative(uint32_t groupIndex, SYTARIX_MoveLinearRelativeConfig config)
+{
+    return group_queue(groupIndex, GROUP_LINE_RELATIVE, &config.distance, 0, 0, 0);
+}
+
+RetCode SYTARIX_MoveCircularAbsolute(uint32_t groupIndex, SYTARIX_MoveCircularAbsoluteConfig config)
+{
+    return group_queue(groupIndex, GROUP_LINE, &config.endPoint, 0, 0, 0);
+}
+
+RetCode SYTARIX_GroupDigitalOutput(uint32_t groupIndex, SYTARIX_CrdDoConfig config)
+{
+    PARA_CHECK(config.byte_index < IO_SIZE && config.bit_offset < 8);
+    return group_queue(groupIndex, GROUP_OUTPUT, NULL, config.byte_index, config.bit_offset, config.value);
+}
+
+RetCode SYTARIX_GroupDelay(uint32_t groupIndex, SYTARIX_CrdDelayConfig config)
+{
+    return group_queue(groupIndex, GROUP_DELAY, NULL, 0, 0, config.delay_us);
+}
+
+RetCode SYTARIX_StartGroup(uint32_t groupIndex)
+{
+    GROUP_INITED(groupIndex);
+    Group *g = &ctl.group[groupIndex];
+    for (uint32_t q = 0; q < g->queue_num; ++q) {
+        if (g->queue[q].kind == GROUP_OUTPUT) {
+            SYTARIX_WriteDigitalOutputBit(g->queue[q].byte_index, g->queue[q].bit_offset, g->queue[q].out);
+        } else if (g->queue[q].kind != GROUP_DELAY) {
+            for (uint32_t i = 0; i < g->axis_num; ++i) {
+                double value = g->queue[q].value[i];
+                move_axis(g->axes[i], g->queue[q].kind == GROUP_LINE ? value : ctl.axis[g->axes[i]].cmd_pos + value, 0);
+            }
+            g->lines++;
+            osc_sample();
+        }
+    }
+    log_line("group %u start %u items", groupIndex, g->queue_num);
+    g->queue_num = 0;
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetGroupStatus(uint32_t groupIndex, SYTARIX_GroupStatus *status)
+{
+    GROUP_CHECK(groupIndex);
+    const Group *g = &ctl.group[groupIndex];
+    memset(status, 0, sizeof *status);
+    status->Inited = g->inited;
+    status->Done = g->inited && g->queue_num == 0;
+    status->movLine = g->lines;
+    status->BufferIdel = g->inited ? g->depth - g->queue_num : 0;
+    return RET_OK;
+}
+
+RetCode SYTARIX_GroupTransMarkOn(uint32_t groupIndex, SYTARIX_CrdTransMarkConfig config)
+{
+    GROUP_INITED(groupIndex);
+    ctl.group[groupIndex].mark = config;
+    ctl.group[groupIndex].mark_on = 1;
+    log_line("group %u trans mark on", groupIndex);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GroupTransMarkOff(uint32_t groupIndex)
+{
+    GROUP_INITED(groupIndex);
+    ctl.group[groupIndex].mark_on = 0;
+    log_line("group %u trans mark off", groupIndex);
+    return RET_OK;
+}
+
+/* PLC elements */
+RetCode SYTARIX_ElemWriteD(uint32_t index, uint32_t num, const uint16_t *data)
+{
+    PARA_CHECK(index < ELEM_D_NUM && num <= ELEM_D_NUM - index);
+    memcpy(&ctl.elem_d[index], data, num * sizeof *data);
+    log_line("write D%u %u words", index, num);
+    return RET_OK;
+}
+
+RetCode SYTARIX_ElemReadD(uint32_t index, uint32_t num, uint16_t *data)
+{
+    PARA_CHECK(index < ELEM_D_NUM && num <= ELEM_D_NUM - index);
+    memcpy(data, &ctl.elem_d[index], num * sizeof *data);
+    return RET_OK;
+}
+
+/* A 32-bit value as two words, low word first. */
+static void to_words(uint32_t bits, uint16_t *word)
+{
+    word[0] = (uint16_t)bits;
+    word[1] = (uint16_t)(bits >> 16);
+}
+
+static uint32_t from_words(const uint16_t *word)
+{
+    return word[0] | (uint32_t)word[1] << 16;
+}
+
+RetCode SYTARIX_FloatToWord(float fv, uint16_t *word)
+{
+    uint32_t bits;
+    memcpy(&bits, &fv, sizeof bits);
+    to_words(bits, word);
+    return RET_OK;
+}
+
+RetCode SYTARIX_WordToFloat(const uint16_t *word, float *fv)
+{
+    uint32_t bits = from_words(word);
+    memcpy(fv, &bits, sizeof bits);
+    return RET_OK;
+}
+
+RetCode SYTARIX_IntToWord(int32_t iv, uint16_t *word) { to_words((uint32_t)iv, word); return RET_OK; }
+
+RetCode SYTARIX_WordToInt(const uint16_t *word, int32_t *iv) { *iv = (int32_t)from_words(word); return RET_OK; }
+
+/* Local pulse card: card 0 with PCI_CHANNELS channels */
+#define PCI_CHECK(card, channel) PARA_CHECK((card) == 0 && (channel) < PCI_CHANNELS)
+
+RetCode SYTARIX_GetCardNumPCI(uint32_t *num) { CONNECTED(); *num = 1; return RET_OK; }
+
+RetCode SYTARIX_GetCardConfigPCI(uint32_t cardIndex, SYTARIX_CardConfigPCI *config)
+{
+    PARA_CHECK(cardIndex == 0);
+    memset(config, 0, sizeof *config);
+    config->axis_num = config->encode_num = config->compare_num = config->capture_num = PCI_CHANNELS;
+    return RET_OK;
+}
+
+/* The started compare of a channel finishes its queued values, in order, that the encoder reaches. */
+RetCode SYTARIX_SetEncoderValuePCI(uint32_t cardIndex, uint32_t channel, int32_t value)
+{
+    PCI_CHECK(cardIndex, channel);
+    int32_t low = ctl.pci[channel].encoder < value ? ctl.pci[channel].encoder : value;
+    int32_t high = ctl.pci[channel].encoder < value ? value : ctl.pci[channel].encoder;
+    ctl.pci[channel].encoder = value;
+    while (ctl.pci[channel].started && ctl.pci[channel].head != ctl.pci[channel].tail) {
+        int32_t target = ctl.pci[channel].value1[ctl.pci[channel].head % CMP_NUM];
+        if (target < low || target > high) break;
+        ctl.pci[channel].head++;
+        ctl.pci[channel].finish++;
+    }
+    log_line("card %u encoder %u = %d", cardIndex, channel, value);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetEncoderValuePCI(uint32_t cardIndex, uint32_t channel, int32_t *value)
+{
+    PCI_CHECK(cardIndex, channel);
+    *value = ctl.pci[channel].encoder;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetCompareConfigPCI(uint32_t cardIndex, uint32_t channel, SYTARIX_CompareConfig config)
+{
+    PCI_CHECK(cardIndex, channel);
+    ctl.pci[channel].config = config;
+    log_line("card %u compare %u mode %d", cardIndex, channel, config.mode);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetCompareConfigPCI(uint32_t cardIndex, uint32_t channel, SYTARIX_CompareConfig *config)
+{
+    PCI_CHECK(cardIndex, channel);
+    *config = ctl.pci[channel].config;
+    return RET_OK;
+}
+
+RetCode SYTARIX_SetCompareValuePCI(uint32_t cardIndex, uint32_t channel, SYTARIX_CompareItemData itemdata)
+{
+    PCI_CHECK(cardIndex, channel);
+    if (ctl.pci[channel].tail - ctl.pci[channel].head == CMP_NUM) return RET_QUENE_OV;
+    ctl.pci[channel].value1[ctl.pci[channel].tail++ % CMP_NUM] = itemdata.value1;
+    log_line("card %u compare %u value %d", cardIndex, channel, itemdata.value1);
+    return RET_OK;
+}
+
+RetCode SYTARIX_StartComparePCI(uint32_t cardIndex, uint32_t channel)
+{
+    PCI_CHECK(cardIndex, channel);
+    ctl.pci[channel].started = 1;
+    log_line("card %u compare %u start", cardIndex, channel);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetCompareStatusPCI(uint32_t cardIndex, uint32_t channel, SYTARIX_CompareStatus *status)
+{
+    PCI_CHECK(cardIndex, channel);
+    memset(status, 0, sizeof *status);
+    status->que_head = ctl.pci[channel].head % CMP_NUM;
+    status->que_tail = ctl.pci[channel].tail % CMP_NUM;
+    status->hd_active = ctl.pci[channel].tail - ctl.pci[channel].head;
+    status->hd_idel = CMP_NUM - status->hd_active;
+    status->hd_finish = ctl.pci[channel].finish;
+    return RET_OK;
+}
+
+/* Oscilloscope: items of axis command/actual position or velocity */
+RetCode SYTARIX_SetOscConfig(SYTARIX_OscConfig config)
+{
+    CONNECTED();
+    uint32_t items = 0;
+    for (int i = 0; i < OSC_ITEMS; ++i) {
+        const SYTARIX_OscItem *item = &config.item[i];
+        if (!item->enable) continue;
+        if (item->type != SYTARIX_OSCITEM_AXIS || item->axis_info < SYTARIX_SAMPLE_CMD_VEL ||
+            item->axis_info > SYTARIX_SAMPLE_ACT_POS || item->axis_index >= AXIS_NUM) return RET_PARA;
+        ++items;
+    }
+    if (config.depth == 0 || config.depth > OSC_DEPTH) return RET_PARA;
+    ctl.osc = config;
+    ctl.osc_items = items;
+    ctl.osc_started = 0;
+    ctl.osc_rows = 0;
+    log_line("osc depth %u items %u", config.depth, items);
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetOscConfig(SYTARIX_OscConfig *config) { CONNECTED(); *config = ctl.osc; return RET_OK; }
+
+RetCode SYTARIX_StartOsc(void)
+{
+    CONNECTED();
+    if (ctl.osc.depth == 0) return RET_PARA;
+    ctl.osc_started = 1;
+    ctl.osc_rows = 0;
+    log_line("osc start");
+    return RET_OK;
+}
+
+RetCode SYTARIX_StopOsc(void) { CONNECTED(); ctl.osc_started = 0; log_line("osc stop"); return RET_OK; }
+
+RetCode SYTARIX_GetOscStatus(SYTARIX_OscStatus *status)
+{
+    CONNECTED();
+    memset(status, 0, sizeof *status);
+    status->trig_flag = ctl.osc_started || ctl.osc_rows > 0;
+    status->remain = ctl.osc.depth - ctl.osc_rows;
+    status->finish = ctl.osc.depth > 0 && ctl.osc_rows == ctl.osc.depth;
+    status->buff_size = ctl.osc.depth * ctl.osc_items;
+    return RET_OK;
+}
+
+RetCode SYTARIX_GetOscData(double *buffer, uint32_t buff_size, uint32_t *ret_size)
+{
+    CONNECTED();
+    uint32_t held = ctl.osc_rows * ctl.osc_items;
+    *ret_size = buff_size < held ? buff_size : held;
+    memcpy(buffer, ctl.osc_data, *ret_size * sizeof *buffer);
+    return RET_OK;
+}
+
+/* Real-time app */
+RetCode SYTARIX_LoadNotimeApp(const uint8_t *exe_name)
+{
+    CONNECTED();
+    size_t len = strlen((const char *)exe_name);
+    if (len == 0 || len >= APP_NAME) return RET_PARA;
+    for (int i = 0; i < APP_NUM; ++i) {
+        if (ctl.apps[i][0] && strcmp(ctl.apps[i], (const char *)exe_name)) continue;
+        memcpy(ctl.apps[i], exe_name, len + 1);
+        log_line("load app %s", ctl.apps[i]);
+        return RET_OK;
+    }
+    return RET_PARA;
+}
+
+RetCode SYTARIX_CheckNotimeApp(int32_t master, const uint8_t *exe_name, uint32_t *status)
+{
+    PARA_CHECK(master >= 0 && master < 4);
+    *status = 0;
+    for (int i = 0; i < APP_NUM; ++i) *status |= ctl.apps[i][0] && !strcmp(ctl.apps[i], (const char *)exe_name);
+    return RET_OK;
+}
+
+/* Mark calibration */
+RetCode SYTARIX_CaliMark(const double *ptRef, const double *ptReal, SYTARIX_CrdTransMarkConfig *config)
+{
+    double refX = ptRef[2] - ptRef[0], refY = ptRef[3] - ptRef[1];
+    double realX = ptReal[2] - ptReal[0], realY = ptReal[3] - ptReal[1];
+    double refLength = hypot(refX, refY);
+    if (refLength == 0) return RET_PARA;
+    config->rotate_x = ptRef[0];
+    config->rotate_y = ptRef[1];
+    config->offset_x = ptReal[0] - ptRef[0];
+    config->offset_y = ptReal[1] - ptRef[1];
+    config->scale_x = config->scale_y = hypot(realX, realY) / refLength;
+    config->angle = atan2(realY, realX) - atan2(refY, refX);
+    return RET_OK;
+}
+
+RetCode SYTARIX_TransMarkA(SYTARIX_CrdTransMarkConfig config, const double *point, double *result)
+{
+    trans_mark_a(&config, point, result);
+    return RET_OK;
+}
+
+/* The inverse of TransMarkA: machine point to drawing. */
+RetCode SYTARIX_TransMarkB(SYTARIX_CrdTransMarkConfig config, const double *point, double *result)
+{
+    if (config.scale_x == 0 || config.scale_y == 0) return RET_PARA;
+    double mx = point[0] - config.rotate_x - config.offset_x, my = point[1] - config.rotate_y - config.offset_y;
+    result[0] = config.rotate_x + (cos(config.angle) * mx + sin(config.angle) * my) / config.scale_x;
+    result[1] = config.rotate_y + (-sin(config.angle) * mx + cos(config.angle) * my) / config.scale_y;
     return RET_OK;
 }
