@@ -262,7 +262,7 @@ typedef struct {
 
 typedef struct {
     int power, active, homed, warn, mode;
-    double cmd_pos, act_pos, cmd_vel;
+    double cmd_pos, cmd_vel;          /* moves are instant: the actual values are the command ones */
     SYTARIX_AxisProfile profile;
     uint32_t equiv_dist, equiv_pulse;
     SYTARIX_SoftLimitConfig soft;
@@ -292,7 +292,7 @@ typedef struct {
 
 static struct {
     int connected;
-    uint32_t app_timeout, log_level, runtime, bus_running;
+    uint32_t log_level, runtime;      /* the bus runs while the runtime runs */
     int removed[SLAVE_NUM], enabled[SLAVE_NUM];
     uint16_t pdo[SLAVE_NUM][PDO_WORDS];
     struct { uint32_t slave, main, sub, val; } od[OD_NUM];
@@ -352,9 +352,8 @@ static void osc_sample(void)
         const SYTARIX_OscItem *item = &ctl.osc.item[i];
         if (!item->enable) continue;
         const Axis *a = &ctl.axis[item->axis_index];
-        *row++ = item->axis_info == SYTARIX_SAMPLE_CMD_POS ? a->cmd_pos
-               : item->axis_info == SYTARIX_SAMPLE_ACT_POS ? a->act_pos
-               : a->cmd_vel;
+        int position = item->axis_info == SYTARIX_SAMPLE_CMD_POS || item->axis_info == SYTARIX_SAMPLE_ACT_POS;
+        *row++ = position ? a->cmd_pos : a->cmd_vel;
     }
 }
 
@@ -370,7 +369,7 @@ RetCode SYTARIX_LoadLib(void)
 {
     memset(&ctl, 0, sizeof ctl);
     ctl.connected = 1;
-    ctl.runtime = ctl.bus_running = 1;
+    ctl.runtime = 1;
     for (int s = 0; s < SLAVE_NUM; ++s) ctl.enabled[s] = 1;
     for (int i = 0; i < AXIS_NUM; ++i) ctl.axis[i].mode = SYTARIX_CIA402_MODE_CSP;
     return RET_OK;
@@ -378,7 +377,7 @@ RetCode SYTARIX_LoadLib(void)
 
 RetCode SYTARIX_UnloadLib(void) { CONNECTED(); ctl.connected = 0; return RET_OK; }
 
-RetCode SYTARIX_SetAppTimeout(uint32_t tim) { ctl.app_timeout = tim; return RET_OK; }
+RetCode SYTARIX_SetAppTimeout(uint32_t tim) { return RET_OK; }
 
 /* System information */
 RetCode SYTARIX_GetSysConfig(SYTARIX_SysConfig *config)
@@ -438,25 +437,25 @@ RetCode SYTARIX_GetSysWarn(uint8_t *buff, uint32_t buffSize, uint32_t *num)
 RetCode SYTARIX_SetRuntimeStatus(uint32_t run_stop)
 {
     CONNECTED();
-    ctl.runtime = ctl.bus_running = run_stop ? 1 : 0;
+    ctl.runtime = run_stop ? 1 : 0;
     log_line("runtime %s", run_stop ? "run" : "stop");
     return RET_OK;
 }
 
 RetCode SYTARIX_GetRuntimeStatus(uint32_t *status) { CONNECTED(); *status = ctl.runtime; return RET_OK; }
 
-RetCode SYTARIX_WarmReset(void) { CONNECTED(); ctl.runtime = ctl.bus_running = 1; log_line("warm reset"); return RET_OK; }
+RetCode SYTARIX_WarmReset(void) { CONNECTED(); ctl.runtime = 1; log_line("warm reset"); return RET_OK; }
 
 RetCode SYTARIX_GetBusInfo(SYTARIX_BusInfo *info)
 {
     CONNECTED();
     memset(info, 0, sizeof *info);
-    info->running = ctl.bus_running;
+    info->running = ctl.runtime;
     info->config_num = SLAVE_NUM;
     for (int s = 0; s < SLAVE_NUM; ++s) {
         if (ctl.removed[s]) continue;
         info->enable_num++;
-        if (ctl.bus_running && ctl.enabled[s]) info->active_num++;
+        if (ctl.runtime && ctl.enabled[s]) info->active_num++;
     }
     return RET_OK;
 }
@@ -753,7 +752,7 @@ RetCode SYTARIX_ClearAxisWarn(uint32_t axisIndex)
 RetCode SYTARIX_SetPosition(uint32_t axisIndex, double position)
 {
     AXIS_CHECK(axisIndex);
-    ctl.axis[axisIndex].cmd_pos = ctl.axis[axisIndex].act_pos = position;
+    ctl.axis[axisIndex].cmd_pos = position;
     log_line("axis %u set position %.3f", axisIndex, position);
     return RET_OK;
 }
@@ -793,9 +792,7 @@ RetCode SYTARIX_ReadCommandPosition(uint32_t axisIndex, double *position)
 
 RetCode SYTARIX_ReadActualPosition(uint32_t axisIndex, double *position)
 {
-    AXIS_CHECK(axisIndex);
-    *position = ctl.axis[axisIndex].act_pos;
-    return RET_OK;
+    return SYTARIX_ReadCommandPosition(axisIndex, position);
 }
 
 RetCode SYTARIX_ReadCommandVelocity(uint32_t axisIndex, double *velocity)
@@ -816,7 +813,7 @@ RetCode SYTARIX_StartHome(uint32_t axisIndex, SYTARIX_HomeConfig config)
     AXIS_CHECK(axisIndex);
     Axis *a = &ctl.axis[axisIndex];
     if (!a->power) return RET_READY;
-    a->cmd_pos = a->act_pos = config.offset;
+    a->cmd_pos = config.offset;
     a->homed = 1;
     osc_sample();
     log_line("axis %u home mode %d", axisIndex, config.mode);
@@ -850,7 +847,7 @@ static double cam_position(const Axis *s, double travel)
 static void move_axis(uint32_t axisIndex, double position, int depth)
 {
     double delta = position - ctl.axis[axisIndex].cmd_pos;
-    ctl.axis[axisIndex].cmd_pos = ctl.axis[axisIndex].act_pos = position;
+    ctl.axis[axisIndex].cmd_pos = position;
     for (uint32_t i = 0; i < AXIS_NUM && depth < AXIS_NUM; ++i) {
         Axis *s = &ctl.axis[i];
         if (s->master != axisIndex || s->coupling == COUPLING_NONE) continue;
