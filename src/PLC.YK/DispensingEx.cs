@@ -176,7 +176,7 @@ namespace PLC.SYTARIX
         public int Go_MoveOffsetSelect { get => YK_Controler.DisBase.Bit_Base[GroupIndex].Go_MoveOffsetSelect; set { if (value >= 0 && value < 1000 && YK_Controler.DisBase.Bit_Base[GroupIndex].Go_MoveOffsetSelect != value) YK_Controler.DisBase.Bit_Base[GroupIndex].Go_MoveOffsetSelect = value; } }//流程走动，偏移量索引
         public int GoCount { get => YK_Controler.DisBase.Bit_Base[GroupIndex].GoCount; set { if (value >= 0 && value < 1000 && YK_Controler.DisBase.Bit_Base[GroupIndex].GoCount != value) YK_Controler.DisBase.Bit_Base[GroupIndex].GoCount = value; } }//流程走动，指令数量
         public int Go_Num { get => YK_Controler.DisBase.Bit_Base[GroupIndex].GoNum; set { if (YK_Controler.DisBase.Bit_Base[GroupIndex].GoNum != value) YK_Controler.DisBase.Bit_Base[GroupIndex].GoNum = value; } }//流程走动
-        public DJ_Type Go_Type { get => (DJ_Type)YK_Controler.DisBase.Bit_Base[GroupIndex].GoType; set { if (YK_Controler.DisBase.Bit_Base[GroupIndex].GoNum != (int)value) YK_Controler.DisBase.Bit_Base[GroupIndex].GoNum = (int)value; } }
+        public DJ_Type Go_Type { get => (DJ_Type)YK_Controler.DisBase.Bit_Base[GroupIndex].GoType; set { if (YK_Controler.DisBase.Bit_Base[GroupIndex].GoType != (int)value) YK_Controler.DisBase.Bit_Base[GroupIndex].GoType = (int)value; } }
         public enum X_Addr
         {
             Z轴等待 = 0,
@@ -1150,7 +1150,7 @@ namespace PLC.SYTARIX
                     }
                     if (平台[1].Axiss == null)
                     {
-                        YK_Controler.Dot_PRun(AxisYx[1], 10, Data.PLC.Manual[ProgramNum] && Data.PLC.回零完成[ProgramNum] && !点胶运行 && !擦胶运行 && !校准运行[0] && !校准运行[1] && 互锁标志[0] && (AxisZ.Position <= AxisZ.DotPosition[0]), 固化位置X[1].Value, false);
+                        YK_Controler.Dot_PRun(AxisYx[1], 10, Data.PLC.Manual[ProgramNum] && Data.PLC.回零完成[ProgramNum] && !点胶运行 && !擦胶运行 && !校准运行[0] && !校准运行[1] && 互锁标志[1] && (AxisZ.Position <= AxisZ.DotPosition[0]), 固化位置X[1].Value, false);
                         固化位置Y[1].Value = AxisYx[1].DotFlag(10);
                     }
                     else
@@ -1955,19 +1955,19 @@ namespace PLC.SYTARIX
                 校准流程[Num][9] = true;
             }
 
-            if (校准流程[Num][8] && Run && !Data.Main.Camera.GetMan(Num))
+            if (校准流程[Num][9] && Run && !Data.Main.Camera.GetMan(CameraNum))
             {
-                List<QuintinAvision.VisionResult> Result = Data.Main.Camera.GetResult(Num);
+                List<QuintinAvision.VisionResult> Result = Data.Main.Camera.GetResult(CameraNum);
                 if (Result.Count > 0)
                 {
                     L基准相对X[Num].Value = L基准相对X[Num].Value - Result[0].Q_COL;
                     L基准相对Y[Num].Value = L基准相对Y[Num].Value - Result[0].Q_ROW;
-                    校准流程[Num][8] = false;
+                    校准流程[Num][9] = false;
                     Run = false;
                 }
                 else
                 {
-                    校准流程[Num][8] = false;
+                    校准流程[Num][9] = false;
                     Run = false;
                 }
             }
@@ -2176,7 +2176,7 @@ namespace PLC.SYTARIX
             //退出条件
             if (平台自动流程[Num][3] && !Wait && !Data.PLC.AutoStop[ProgramNum]) //是否已打开
             {
-                if ((!平台[Num].Panel[0].Vacuum.Valve && 平台[Num].Panel[1].Vacuum.Valve && 平台[Num].Panel[0].Vacuum.On) || (!平台[Num].Panel[1].Vacuum.Valve && 平台[Num].Panel[1].Vacuum.On))
+                if ((平台[Num].Panel[0].Vacuum.Valve && 平台[Num].Panel[0].Vacuum.On) || (平台[Num].Panel[1].Vacuum.Valve && 平台[Num].Panel[1].Vacuum.On))
                 {
                     平台自动流程[Num][3] = false;
                     平台自动流程[Num][1] = true;
@@ -2603,7 +2603,7 @@ namespace PLC.SYTARIX
                 bool 点胶完成;
                 if (IsDoublePanle)
                 {
-                    if (!平台[AxisY_Num].Panel[0].Vacuum.Valve && !平台[AxisY_Num].Panel[0].Vacuum.Valve)
+                    if (!平台[AxisY_Num].Panel[0].Vacuum.Valve && !平台[AxisY_Num].Panel[1].Vacuum.Valve)
                         点胶完成 = true;
                     else
                         点胶完成 = (平台[AxisY_Num].Panel[0].PanelState == Data.Main.BaseStructure.UnitObject_Base.PanelState.检测完成 || !平台[AxisY_Num].Panel[0].Vacuum.Valve) && (平台[AxisY_Num].Panel[1].PanelState == Data.Main.BaseStructure.UnitObject_Base.PanelState.检测完成 || !平台[AxisY_Num].Panel[1].Vacuum.Valve);
