@@ -469,10 +469,10 @@ namespace PellaRo
         public uint axis_num;
         [System.ComponentModel.Description("保留")]
         public uint resa;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.I1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.U4)]
         [System.ComponentModel.Description("轴列表,坐标系内轴序号")]
         public uint[] axis_list;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.I1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.R8)]
         [System.ComponentModel.Description("位置")]
         public double[] position;
         [System.ComponentModel.Description("速度")]
@@ -531,10 +531,10 @@ namespace PellaRo
         public uint axis_num;
         [System.ComponentModel.Description("对齐用")]
         public uint res;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.I1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.U4)]
         [System.ComponentModel.Description("轴列表,坐标系内轴序号")]
         public uint[] axis_list;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.I1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.R8)]
         [System.ComponentModel.Description("位置")]
         public double[] distance;
         [System.ComponentModel.Description("速度")]
@@ -583,7 +583,7 @@ namespace PellaRo
         public uint axis_num;
         [System.ComponentModel.Description("保留")]
         public uint res;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.I1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.U4)]
         [System.ComponentModel.Description("轴列表,坐标系内轴序号")]
         public uint[] axis_list;
         [System.ComponentModel.Description("终点")]
@@ -617,7 +617,7 @@ namespace PellaRo
         public uint axis_num;
         [System.ComponentModel.Description("保留")]
         public uint res0;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.I1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 32, ArraySubType = UnmanagedType.U4)]
         [System.ComponentModel.Description("轴列表,坐标系内轴序号")]
         public uint[] axis_list;
         [System.ComponentModel.Description("相对距离")]
