@@ -992,12 +992,11 @@ namespace PellaRo
             {
                 var list = new List<byte>();
                 while ((okIndex < num) &&
-                    (buffIndex < (uint)buff.Length))
+                    (buffIndex < buff.Length))
                 {
-                    if (buff[buffIndex] == (byte)0)
+                    if (buff[buffIndex] == 0)
                     {
-                        var name = Encoding.UTF8.GetString(list.ToArray());
-                        warnlist.Add(name.Trim());
+                        warnlist.Add(Encoding.UTF8.GetString(list.ToArray()).Trim());
                         list.Clear();
 
                         okIndex += 1;
@@ -1021,14 +1020,14 @@ namespace PellaRo
             string ret;
             try
             {
-                if (buff[0] == (byte)0)
+                if (buff[0] == 0)
                 {
                     return "";
                 }
                 var list = new List<byte>();
                 for (int i = 0; i < buff.Length; ++i)
                 {
-                    if (buff[i] == (byte)0)
+                    if (buff[i] == 0)
                     {
                         break;
                     }
