@@ -22,7 +22,7 @@ typedef enum {
 
 enum { MC_ERRER_OK = 0, MC_ERRER_LIMIT_SOFT = 4 };
 enum { SYTARIX_DIRECTION_NEGATIVE = 2 };
-enum { SYTARIX_CIA402_MODE_CSP = 8 };
+enum { SYTARIX_CIA402_MODE_PP = 1, SYTARIX_CIA402_MODE_PV = 3, SYTARIX_CIA402_MODE_TQ = 4, SYTARIX_CIA402_MODE_HM = 6, SYTARIX_CIA402_MODE_CSP = 8 };
 enum { COUPLING_NONE, COUPLING_GEAR, COUPLING_CAM };
 enum { SYTARIX_OSCITEM_AXIS = 0 };
 enum { SYTARIX_SAMPLE_CMD_VEL = 0, SYTARIX_SAMPLE_ACT_VEL = 1, SYTARIX_SAMPLE_CMD_POS = 2, SYTARIX_SAMPLE_ACT_POS = 3 };
@@ -693,7 +693,8 @@ RetCode SYTARIX_GetSoftLimit(uint32_t axisIndex, double *limit_p, double *limit_
 RetCode SYTARIX_SetAxisMode(uint32_t axisIndex, int32_t mode)
 {
     AXIS_CHECK(axisIndex);
-    if (mode != 1 && mode != 3 && mode != 4 && mode != 6 && mode != SYTARIX_CIA402_MODE_CSP) return RET_PARA;
+    if (mode != SYTARIX_CIA402_MODE_PP && mode != SYTARIX_CIA402_MODE_PV && mode != SYTARIX_CIA402_MODE_TQ &&
+        mode != SYTARIX_CIA402_MODE_HM && mode != SYTARIX_CIA402_MODE_CSP) return RET_PARA;
     ctl.axis[axisIndex].mode = mode;
     log_line("axis %u mode %d", axisIndex, mode);
     return RET_OK;
