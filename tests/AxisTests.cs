@@ -3,7 +3,7 @@ using Xunit;
 
 namespace SYTARIX.Tests
 {
-    // Axis jobs 7-11, 13 and 16 through ProCon against the stand-in controller of stubs/PellaRo.
+    // Axis parameters, power, homing, moves, buffered moves, gearing, cam and compensation through ProCon against the stand-in controller of stubs/PellaRo.
     public class AxisTests
     {
         public AxisTests()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SYTARIX.Tests
 {
-    // PLC elements, local pulse card, oscilloscope and real-time app (jobs 14, 15, 17, 18) through ProCon.
+    // PLC elements, local pulse card, oscilloscope and real-time app through ProCon against the stand-in controller.
     public class DeviceTests
     {
         public DeviceTests()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SYTARIX.Tests
 {
-    // Coordinated motion (job 12) and mark calibration (job 19) through ProCon against the stand-in controller.
+    // Coordinated motion and mark calibration through ProCon against the stand-in controller.
     public class GroupTests
     {
         public GroupTests()

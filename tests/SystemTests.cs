@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SYTARIX.Tests
 {
-    // Jobs 1-6 through ProCon against the stand-in controller of stubs/PellaRo.
+    // Connect, system information, warnings and log, runtime and bus, process data and digital I/O through ProCon against the stand-in controller of stubs/PellaRo.
     public class SystemTests
     {
         public SystemTests()
