@@ -46,8 +46,8 @@ namespace PLC.SYTARIX
         }
 
         public Time EmgTime;
-        private static System.Collections.Generic.List<YK_Y> List;
-        private static System.Collections.Generic.List<YK_Y> List1;
+        private static System.Collections.Generic.List<YK_Y> ByteY;
+        private static System.Collections.Generic.List<YK_Y> BitY;
         private PLC.Data.Main.BaseStructure.Bit16_CH Addr = new PLC.Data.Main.BaseStructure.Bit16_CH();
 
         public YK_Card(bool IsMaster)
@@ -112,18 +112,18 @@ namespace PLC.SYTARIX
                 {
                     int W = (int)(i / 2);
                     int B = (int)(i % 2);
-                    List = ControlerY.FindAll(x => x.ActualAddr.CH == i && x.Y_EX);
-                    if (List.Count > 0)
+                    ByteY = ControlerY.FindAll(x => x.ActualAddr.CH == i && x.Y_EX);
+                    if (ByteY.Count > 0)
                     {
                         for (uint n = 0; n < 8; n++)
                         {
-                            List1 = List.FindAll(x => x.ActualAddr.No == n && x.Y_EX);
-                            if (List1.Count > 0)
+                            BitY = ByteY.FindAll(x => x.ActualAddr.No == n && x.Y_EX);
+                            if (BitY.Count > 0)
                             {
                                 YKE_BOOL v = default(YKE_BOOL);
-                                var k = PellaRo.ProCon.SYTARIX_ReadDigitalOutputBit(0, (uint)List1[0].ActualAddr.CH, (uint)List1[0].ActualAddr.No, ref v);
+                                var k = PellaRo.ProCon.SYTARIX_ReadDigitalOutputBit(0, (uint)BitY[0].ActualAddr.CH, (uint)BitY[0].ActualAddr.No, ref v);
                                 PLC.Data.PLC.ErrProcess("SYTARIX_ReadDigitalOutputBit", k, true, null);
-                                PLC.Data.PLC.Y[List1[0].Addr.Addr] = Convert.ToBoolean(v);
+                                PLC.Data.PLC.Y[BitY[0].Addr.Addr] = Convert.ToBoolean(v);
                             }
                             else
                             {
