@@ -1033,8 +1033,7 @@ namespace PellaRo
                     }
                     list.Add(buff[i]);
                 }
-                ret = Encoding.UTF8.GetString(list.ToArray());
-                ret = ret.Trim();
+                ret = Encoding.UTF8.GetString(list.ToArray()).Trim();
             }
             catch (Exception)
             {
