@@ -466,7 +466,7 @@ namespace PellaRo
         [Description("XY已移动距离")] SYTARIX_CRD_Distance2D = 2,  // XY已移动距离
         [Description("XYZ已移动距离")] SYTARIX_CRD_Distance3D = 3, // XYZ已移动距离
         [Description("当前运动行 从1开始")] SYTARIX_CRD_CURLINE = 4,               //当前运动行 从1开始
-        [Description("进给速度")] SYTARIX_CRD_FEED = 5,	              //进给倍率下的速度，为YKM_CRD_VEL_2D/SYTARIX_CRD_VEL_3D的投影，须开启CNC功能授权。
+        [Description("进给速度")] SYTARIX_CRD_FEED = 5,	              //进给倍率下的速度，为SYTARIX_CRD_VEL_2D/SYTARIX_CRD_VEL_3D的投影，须开启CNC功能授权。
     };
 
 }
