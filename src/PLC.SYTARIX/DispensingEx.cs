@@ -1006,7 +1006,7 @@ namespace PLC.SYTARIX
             喷液Y.Value = 喷液_ON && 出胶有效HR.Value;
             Data.PLC.T[Data.PLC.InternalTimAddr + 0].Tim(喷液_ON, (uint)D喷液时间.Value, Data.PLC.Tim_Type.定时, Data.PLC.Dir.UP);
             if (Data.PLC.T[Data.PLC.InternalTimAddr + 0].Out) 喷液_ON = false;
-            Data.PLC.T[Data.PLC.InternalTimAddr + 1].Tim(D喷液间隔.Value > 0 && 出胶有效HR.Value && !喷液_ON, (uint)(D喷液间隔.Value * 100), Data.PLC.Tim_Type.定时, Data.PLC.Dir.UP);
+            Data.PLC.T[Data.PLC.InternalTimAddr + 1].Tim(D喷液间隔.Value > 0 && 出胶有效HR.Value && !喷液_ON, (uint)D喷液间隔.Value, Data.PLC.Tim_Type.定时, Data.PLC.Dir.UP);
             if (Data.PLC.T[Data.PLC.InternalTimAddr + 1].Out) 喷液_ON = true;
             Data.PLC.T[Data.PLC.InternalTimAddr + 2].Tim((Data.PLC.Auto[ProgramNum] || Data.PLC.Manual[ProgramNum]) && (擦胶暂停 && !喷液_ON && 单元启用HR.Value && 出胶有效HR.Value && !Data.PLC.空跑模式.Value && D喷液时间.Value > 0 && D喷液间隔.Value > 0), (uint)D喷液间隔.Value, Data.PLC.Tim_Type.定时, Data.PLC.Dir.UP);
             if (Data.PLC.T[Data.PLC.InternalTimAddr + 2].Out) 喷液_ON = true;
@@ -1909,7 +1909,7 @@ namespace PLC.SYTARIX
                 校准流程[Num][3] = false;
                 校准流程[Num][4] = true;
             }
-            Data.PLC.T[Data.PLC.InternalTimAddr + 1].Tim(校准流程[Num][4] && AxisX.INP && AxisZ.INP && AxisY.INP && 点胶_ON, (uint)D校准吐胶.Value, Data.PLC.Tim_Type.定时, Data.PLC.Dir.UP);
+            Data.PLC.T[Data.PLC.InternalTimAddr + 1].Tim(校准流程[Num][4] && AxisX.INP && AxisZ.INP && AxisY.INP, (uint)D校准吐胶.Value, Data.PLC.Tim_Type.定时, Data.PLC.Dir.UP);
             if (Data.PLC.T[Data.PLC.InternalTimAddr + 1].Out && Run && EN)
             {
                 点胶_ON = false;
